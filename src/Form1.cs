@@ -218,6 +218,114 @@ namespace PT41
         /// </summary>
         public int pocet_cidel;
 
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// Čidla (zóny) 1..Max_pocet_cidel, index 0 se nepoužívá.
+        /// </summary>
+        private Cidlo[] cidla = new Cidlo[GlobNast.Max_pocet_cidel + 1];
+
+        /// <summary>
+        /// Konstanty jednotky, pořadí dává InicializaceKonstant.
+        /// </summary>
+        private Konstanta[] konstanty = new Konstanta[GlobNast.Pocet_konstant];
+
+        /// <summary>
+        /// Týdenní programy 1..Pocet_programu a jejich soubor PT41-PRG.txt.
+        /// </summary>
+        private Programy programy = new Programy();
+
+        /// <summary>
+        /// Panely editoru programu: teploty a dělítka pro každý den týdne.
+        /// </summary>
+        private SeznamPanelu[] prgTeplota1 = new SeznamPanelu[7];
+        private SeznamPanelu[] prgDelitko1 = new SeznamPanelu[7];
+
+        /// <summary>
+        /// Rozměry editoru programu v pixelech: levý okraj řádků dnů, horní okraj prvního dne,
+        /// šířka dne (24 hodin), výška dne a šířka dělítka.
+        /// </summary>
+        private int prgLeft = 70;
+        private int prgTop = 60;
+        private int prgSirkaDne = 480;
+        private int prgVyskaDne = 25;
+        private int prgSirkaDelitka = 6;
+
+        /// <summary>
+        /// Barvy teplot v editoru programu; používají se indexy 4, 2, 17, 16, 15, 13 a 11 od
+        /// nejchladnější po nejteplejší.
+        /// </summary>
+        private System.Drawing.Color[] barva = new System.Drawing.Color[] {
+            System.Drawing.Color.White, System.Drawing.Color.LightGray, System.Drawing.Color.LightSkyBlue,
+            System.Drawing.Color.Gray, System.Drawing.Color.RoyalBlue, System.Drawing.Color.Silver,
+            System.Drawing.Color.DarkGray, System.Drawing.Color.Gainsboro, System.Drawing.Color.WhiteSmoke,
+            System.Drawing.Color.LightSteelBlue, System.Drawing.Color.SteelBlue, System.Drawing.Color.Red,
+            System.Drawing.Color.Tomato, System.Drawing.Color.OrangeRed, System.Drawing.Color.Coral,
+            System.Drawing.Color.Orange, System.Drawing.Color.Gold, System.Drawing.Color.PaleGreen };
+
+        /// <summary>
+        /// Právě se táhne dělítko.
+        /// </summary>
+        private bool posun = false;
+
+        /// <summary>
+        /// Den přepsaný poslední kopií dne a jeho původní úseky (pro zpět), -1 když není co vrátit.
+        /// </summary>
+        private int prepsanyDen = -1;
+        private Usek[] prepsaneUseky = new Usek[GlobNast.Pocet_useku];
+
+        /// <summary>
+        /// Nastavení se čte z jednotky místo posílání.
+        /// </summary>
+        private bool vycitaniCJ = false;
+
+        /// <summary>
+        /// Druh právě poslaného dotazu, podle něj se čeká na délku odpovědi (KolikCekamBytu).
+        /// </summary>
+        private string coPosilam = "";
+
+        /// <summary>
+        /// Řádky 0–2 k poslání do jednotky a k přečtení z jednotky.
+        /// </summary>
+        private bool[] poslatByte = new bool[3];
+        private bool[] pozadovatByte = new bool[3];
+
+        private bool poslatKonek = true;
+        private bool poslatData = true;
+        private bool poslatHeslo = false;
+        private bool poslatReset = false;
+        private bool posli_cas = false;
+
+        /// <summary>
+        /// Co bylo naposledy posláno: řádek / program / konstanta a den programu.
+        /// </summary>
+        private int poslane_cidlo = -1;
+        private int poslany_den = -1;
+
+        /// <summary>
+        /// Držené tlačítko '+' nebo '-' pro opakování.
+        /// </summary>
+        private char stisknuteTlacitko = ' ';
+
+        private bool nenastavujZmenuKonstanty = false;
+        private bool startuji = true;
+        private bool vyzadatRestart = false;
+
+        private FTD2XX_NET.FTDI myFtdiDevice = new FTD2XX_NET.FTDI();
+        private string nazevPortuFTDI = "";
+
+        /// <summary>
+        /// Texty stavů čidla 0–4 (AUTO, AUTO se změnou teploty, MANU, vypnuto z AUTO, vypnuto z MANU).
+        /// </summary>
+        private string[] stavy = new string[] { "AUTO", "AUTO*", "MANU", "OFF", "OFF" };
+
+        private System.Globalization.NumberFormatInfo format = new System.Globalization.CultureInfo("en-US", false).NumberFormat;
+
+        /// <summary>
+        /// Bajty odpovědi ze sériového portu, dokud nepřijde celá.
+        /// </summary>
+        private System.Collections.Generic.List<byte> prijataData = new System.Collections.Generic.List<byte>();
+
         /// <summary>
         /// Dispose(true) comes from an explicit Dispose call and Dispose(false) from the finalizer.
         /// The designer components are released only in the first case, because during finalization

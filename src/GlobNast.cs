@@ -49,7 +49,7 @@ namespace PT41
         /// Settings live one folder above the per-version user data path, so every installed
         /// version reads the same PT41.set. Changing this hides the existing settings from users.
         /// </summary>
-        public static string CestaNastaveni = Application.UserAppDataPath.Substring(0, Application.UserAppDataPath.LastIndexOf('\\')) + '\\';
+        public static string CestaNastaveni = Application.UserAppDataPath.Substring(0, Application.UserAppDataPath.LastIndexOf(Path.DirectorySeparatorChar)) + Path.DirectorySeparatorChar;
         public static System.Resources.ResourceManager LocRM = new System.Resources.ResourceManager("PT41.Retezce", typeof(Form1).Assembly);
 
         /// <summary>
