@@ -1,6 +1,7 @@
 using System;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -64,17 +65,47 @@ namespace PT41.Tests
         }
 
         /// <summary>
+        /// Lets the window's timers and messages run until podminka holds (false after the time).
+        /// </summary>
+        public static bool Cekej(Func<bool> podminka, int ms = 5000)
+        {
+            DateTime konec = DateTime.Now.AddMilliseconds(ms);
+            while (DateTime.Now < konec)
+            {
+                Application.DoEvents();
+                if (podminka()) return true;
+                Thread.Sleep(10);
+            }
+            return podminka();
+        }
+
+        /// <summary>
+        /// Runs akce, answers the first message box it shows with odpoved and returns its text.
+        /// </summary>
+        public static string MessageBox(Action akce, DialogResult odpoved = DialogResult.OK)
+        {
+            string text = null;
+            Dialog<Form>(akce, f =>
+            {
+                text = string.Join(" ", f.Controls.Cast<Control>().Where(c => !(c is Button)).Select(c => c.Text));
+                Button b = f.Controls.OfType<Button>().FirstOrDefault(x => x.DialogResult == odpoved);
+                if (b != null) b.PerformClick(); else { f.DialogResult = odpoved; f.Close(); }
+            }, f => f.GetType().Name.Contains("MessageBox"));
+            return text;
+        }
+
+        /// <summary>
         /// Runs akce and closes the first form of type T that it opens (a dialog or a message
         /// box), after zavri has looked at it; returns that form's text.
         /// </summary>
-        public static string Dialog<T>(Action akce, Action<T> zavri = null) where T : Form
+        public static string Dialog<T>(Action akce, Action<T> zavri = null, Func<Form, bool> ktery = null) where T : Form
         {
             string text = null;
             var casovac = new System.Windows.Forms.Timer { Interval = 100 };
             casovac.Tick += (s, e) =>
             {
                 foreach (Form f in Application.OpenForms)
-                    if (f is T && f.Visible)
+                    if (f is T && f.Visible && (ktery == null || ktery(f)))
                     {
                         casovac.Stop();
                         text = f.Text;

@@ -52,5 +52,28 @@ namespace PT41.Tests
                 Assert.Contains("1.0.0", verze);
             }
         }
+    
+        [Fact]
+        public void SerialStartAsksTheDirectionAndReportsAPortThatDoesNotOpen()
+        {
+            string slozka = Pomoc.NovaSlozka();
+            File.WriteAllLines(slozka + "PT41.set", new[] { "COM9", "FMW12.05", "JAZcs" });
+            using (var okno = new Form1())
+            {
+                string titulek = Pomoc.Dialog<VyberSmerKom>(
+                    () => Pomoc.Call(okno, "timer10_Tick", null, System.EventArgs.Empty),
+                    d => d.btVycist.PerformClick());
+                Assert.Equal("Směr komunikace", titulek);
+                Assert.True(GlobNast.ZvolilVycitaniCJ);
+                Assert.True(Pomoc.Get<bool>(okno, "vycitaniCJ"));
+                var stav = Pomoc.Get<ToolStripStatusLabel>(okno, "tslPoslano");
+                Assert.Equal("Port nelze otevřít: COM9", stav.Text);
+
+                var porty = Pomoc.Get<ComboBox>(okno, "comboBox1");
+                porty.SelectedIndex = porty.Items.Add("COM3");
+                Assert.Equal("COM3", GlobNast.Port);
+                Assert.Equal("Port nelze otevřít: COM3", stav.Text);
+            }
+        }
     }
 }
