@@ -360,6 +360,8 @@ namespace PT41
                 button2.Enabled = false;
             else
                 button2.Enabled = true;
+            // graf jen pro čidlo, které má uložená data
+            if (button2.Enabled) zjistiDatumOdDo();
         }
 
         private void button2_Click(object sender, EventArgs e)

@@ -33,6 +33,7 @@ namespace Microsoft.Reporting.WinForms
         private readonly LocalReport localReport = new LocalReport();
         private readonly DataGridView mrizka = new DataGridView();
         private readonly Label chyba = new Label();
+        private string chybaText;
 
         public ReportViewer()
         {
@@ -83,7 +84,7 @@ namespace Microsoft.Reporting.WinForms
         /// </summary>
         public string Error
         {
-            get { return chyba.Visible ? chyba.Text : null; }
+            get { return chybaText; }
         }
 
         public void RefreshReport()
@@ -91,13 +92,14 @@ namespace Microsoft.Reporting.WinForms
             string nazev = localReport.ReportEmbeddedResource;
             if (string.IsNullOrEmpty(nazev) || typeof(ReportViewer).Assembly.GetManifestResourceInfo(nazev) == null)
             {
-                chyba.Text = "An error occurred during local report processing. The report definition for report '"
+                chybaText = chyba.Text = "An error occurred during local report processing. The report definition for report '"
                     + nazev + "' has not been specified.";
                 chyba.Visible = true;
                 mrizka.Visible = false;
                 mrizka.DataSource = null;
                 return;
             }
+            chybaText = null;
             chyba.Visible = false;
             mrizka.Visible = true;
             mrizka.DataSource = Data;
