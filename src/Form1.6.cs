@@ -27,6 +27,14 @@ namespace PT41
             InicializaceKonstant();
             NactiZeSouboru();
             Thread.CurrentThread.CurrentUICulture = new CultureInfo(GlobNast.Jazyk);
+            // Mono má v české kultuře prázdný symbol NaN, prázdný text (neznámá verze firmwaru)
+            // by se pak převedl na NaN místo chyby
+            if (CultureInfo.CurrentCulture.NumberFormat.NaNSymbol == "")
+            {
+                CultureInfo kultura = (CultureInfo)CultureInfo.CurrentCulture.Clone();
+                kultura.NumberFormat.NaNSymbol = "NaN";
+                Thread.CurrentThread.CurrentCulture = kultura;
+            }
 
             InitializeComponent();
 

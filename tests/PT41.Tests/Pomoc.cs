@@ -36,7 +36,9 @@ namespace PT41.Tests
 
         public static void Set(object o, string pole, object hodnota)
         {
-            o.GetType().GetField(pole, Vse).SetValue(o, hodnota);
+            for (Type t = o.GetType(); t != null; t = t.BaseType)
+                if (t.GetField(pole, Vse) != null) { t.GetField(pole, Vse).SetValue(o, hodnota); return; }
+            throw new MissingFieldException(pole);
         }
 
         /// <summary>
@@ -87,7 +89,7 @@ namespace PT41.Tests
             string text = null;
             Dialog<Form>(akce, f =>
             {
-                text = string.Join(" ", f.Controls.Cast<Control>().Where(c => !(c is Button)).Select(c => c.Text));
+                text = (string)f.GetType().GetField("msgbox_text", Vse).GetValue(f);
                 Button b = f.Controls.OfType<Button>().FirstOrDefault(x => x.DialogResult == odpoved);
                 if (b != null) b.PerformClick(); else { f.DialogResult = odpoved; f.Close(); }
             }, f => f.GetType().Name.Contains("MessageBox"));
