@@ -247,7 +247,7 @@ namespace PT41
         /// </summary>
         private int prgLeft = 70;
         private int prgTop = 60;
-        private int prgSirkaDne = 480;
+        private int prgSirkaDne = 468;
         private int prgVyskaDne = 25;
         private int prgSirkaDelitka = 6;
 
