@@ -67,6 +67,11 @@ namespace PT41.Tests
             Menu("cmDelitko", "smazatZměnuTeplotyToolStripMenuItem", Den("prgDelitko1", 2).Panely[1]);
             Assert.Single(Den("prgDelitko1", 2).Panely);
 
+            // rename the program on its page: tree, zone table and zone follow
+            Pomoc.Get<TabPage>(okno, "tpProgramy").Controls.OfType<TextBox>().Single().Text = "Obývák";
+            Assert.Equal(" 3 Obývák", Pomoc.Get<TreeView>(okno, "stromNastaveni").Nodes.Find("program3", true)[0].Text);
+            Assert.Equal("Obývák", Pomoc.Get<Cidlo[]>(okno, "cidla")[3].Nazev);
+
             Pomoc.Call(okno, "btUlozit_Click", null, EventArgs.Empty);
             Usek[,] u = programy.prg[3].Useky;
             Assert.Equal(23.5f, u[0, 0].Teplota);
@@ -78,7 +83,10 @@ namespace PT41.Tests
 
             Pomoc.Get<ToolStripMenuItem>(okno, "konecToolStripMenuItem").PerformClick();
             using (var znovu = new Form1())
+            {
                 Assert.Equal(new TimeSpan(20, 0, 0), Pomoc.Get<Programy>(znovu, "programy").prg[3].Useky[0, 1].Cas_od.TimeOfDay);
+                Assert.Equal("Obývák", Pomoc.Get<Programy>(znovu, "programy").prg[3].Nazev.Trim());
+            }
         }
 
         [Fact]
