@@ -79,6 +79,13 @@ namespace PT41
             // ukládá Form1_FormClosing
             this.Close();
         }
+
+        // Mono při zavírání okna validuje všechny prvky, i zakázané (.NET jen aktivní prvek):
+        // zamčené pole hesla by se pak při každém zavření ptalo na změnu hesla
+        public override bool ValidateChildren()
+        {
+            return ValidateChildren(ValidationConstraints.Enabled | ValidationConstraints.Selectable);
+        }
         #endregion
 
         #region " SOUBORY PT41.set, PT41.txt, PT41-PRG.txt "

@@ -92,8 +92,7 @@ namespace Microsoft.Reporting.WinForms
             string nazev = localReport.ReportEmbeddedResource;
             if (string.IsNullOrEmpty(nazev) || typeof(ReportViewer).Assembly.GetManifestResourceInfo(nazev) == null)
             {
-                chybaText = chyba.Text = "An error occurred during local report processing. The report definition for report '"
-                    + nazev + "' has not been specified.";
+                chybaText = chyba.Text = "The program holds no embedded report named '" + nazev + "'.";
                 chyba.Visible = true;
                 mrizka.Visible = false;
                 mrizka.DataSource = null;

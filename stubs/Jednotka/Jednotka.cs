@@ -1,4 +1,5 @@
-// Stand-in for the PT41 heating controller unit (a device), as shared/PROTOCOL.md describes it:
+// Stand-in for the PT41 heating controller unit (a device), with the replies the
+// program's own reply handling (Form1.ZpetneVolaniZpracuj, KolikCekamBytu) expects:
 // it listens on TCP on a loopback address and port, keeps what a unit keeps (password H0-H5,
 // firmware version, serial number, the zone rows 0-2, one measured temperature for all zones,
 // the programs and constants last written, the clock) and answers every frame from that.

@@ -6,7 +6,7 @@ using Xunit;
 namespace PT41.Tests
 {
     /// <summary>
-    /// The reply rules of ZpetneVolaniZpracuj (shared/PROTOCOL.md), fed straight to the window.
+    /// The reply rules of ZpetneVolaniZpracuj, fed straight to the window.
     /// </summary>
     public class OdpovediTests : IDisposable
     {

@@ -49,8 +49,30 @@ namespace PT41.Tests
                     () => Pomoc.Get<ToolStripMenuItem>(okno, "oAplikaciToolStripMenuItem").PerformClick(),
                     d => verze = d.lVerze.Text);
                 Assert.Equal("O aplikaci", titulek);
-                Assert.Contains("1.0.0", verze);
+                Assert.Equal("Verze 1.0.0", verze);
             }
+        }
+
+        [Fact]
+        public void PasswordChangeAsksOnLeavingTheBoxAndClosingAsksNothing()
+        {
+            string slozka = Pomoc.NovaSlozka();
+            File.WriteAllLines(slozka + "PT41.set", new[] { "COM9", "FMW12.05", "JAZcs", "HE4E" });
+            using (var okno = new Form1())
+            {
+                Pomoc.Dialog<VyberSmerKom>(() => { okno.Show(); Pomoc.Cekej(() => !Pomoc.Get<Timer>(okno, "timer10").Enabled); },
+                    d => d.btPoslat.PerformClick());
+                var heslo = Pomoc.Get<TextBox>(okno, "tb_heslo");
+                Pomoc.Get<Button>(okno, "btZmenaHesla").PerformClick();
+                Assert.True(heslo.Focused);
+                heslo.Text = "pass42";
+                string otazka = Pomoc.MessageBox(() => Pomoc.Get<TextBox>(okno, "tbPort").Focus(), DialogResult.Yes);
+                Assert.Equal("Opravdu chcete změnit heslo jednotky?", otazka);
+                Assert.False(heslo.Enabled);
+                Assert.Null(Pomoc.MessageBox(() => okno.Close()));
+            }
+            Assert.Equal(new[] { "H070", "H161", "H273", "H373", "H434", "H532" },
+                File.ReadAllLines(slozka + "PT41.set").Where(r => r.Length == 4 && r[0] == 'H' && char.IsDigit(r[1])));
         }
     
         [Fact]
