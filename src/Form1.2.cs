@@ -815,11 +815,11 @@ namespace PT41
         }
         private void tabulkaCidel_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
         {
-            // Empty names never clash. Setting i to the limit ends the loop after the first match,
-            // so only one message is shown.
+            // Only the name column is checked, and empty names never clash. Setting i to the limit
+            // ends the loop after the first match, so only one message is shown.
             for (int i = 1; i <= GlobNast.Max_pocet_cidel; i++)
             {
-                if (i != e.RowIndex + 1 && cidla[i].Nazev.TrimEnd(new char[] { }) != "" &&
+                if (e.ColumnIndex == 1 && i != e.RowIndex + 1 && cidla[i].Nazev.TrimEnd(new char[] { }) != "" &&
                    Convert.ToString(e.FormattedValue) == cidla[i].Nazev.TrimEnd(new char[] { }))
                 {
                     MessageBox.Show("Název již existuje!");
@@ -863,8 +863,8 @@ namespace PT41
         private void tabulkaCidel_CurrentCellDirtyStateChanged(object sender, EventArgs e)
         {
             // Commits checkbox clicks at once, so CellEndEdit runs on the click instead of when
-            // the cell loses focus.
-            tabulkaCidel.EndEdit();
+            // the cell loses focus. A typed name is committed only when its cell is left.
+            if (tabulkaCidel.CurrentCell is DataGridViewCheckBoxCell) tabulkaCidel.EndEdit();
         }
         /// <summary>
         /// Both bounds are inclusive, and empty slots are skipped.

@@ -413,7 +413,10 @@ namespace PT41
 
             // The PI slot sets the allowed range of the PM spinner. Above 17 it is 3..5, above 12
             // it is 2..4, above 7 it is 1..3, otherwise it is fixed at 1. An out-of-range value is
-            // moved to the range minimum.
+            // moved to the range minimum. The range is first widened to all of them, so the value
+            // can move before the range narrows.
+            konstMinimalniDobaZapnutiPI.Minimum = 1;
+            konstMinimalniDobaZapnutiPI.Maximum = 5;
             if (konstCasovyUsekPI.Value > 17)
             {
                 if (konstMinimalniDobaZapnutiPI.Value < 3 || konstMinimalniDobaZapnutiPI.Value > 5)
@@ -474,9 +477,10 @@ namespace PT41
 
         private void konstTelefonniCislo_TextChanged(object sender, EventArgs e)
         {
-            // Each digit is parsed as a number, not as a character code, so "5" stores 5 and a
-            // non-digit throws FormatException. The text is padded with '0' and cut to 12
+            // Each digit is parsed as a number, not as a character code, so "5" stores 5. A text
+            // holding a non-digit is not stored. The text is padded with '0' and cut to 12
             // characters. "12345" stores 1,2,3,4,5,0,0,0,0,0,0,0 and reads back as "123450000000".
+            if (System.Text.RegularExpressions.Regex.IsMatch(konstTelefonniCislo.Text, "[^0-9]")) return;
             NastavKonstantu("T0", Convert.ToByte(konstTelefonniCislo.Text.PadRight(12, '0').Substring(0, 1)));
             NastavKonstantu("T1", Convert.ToByte(konstTelefonniCislo.Text.PadRight(12, '0').Substring(1, 1)));
             NastavKonstantu("T2", Convert.ToByte(konstTelefonniCislo.Text.PadRight(12, '0').Substring(2, 1)));
@@ -494,6 +498,7 @@ namespace PT41
         private void konstPINkod_TextChanged(object sender, EventArgs e)
         {
             // The 4-character PIN uses the same digit storage, padded with '0'.
+            if (System.Text.RegularExpressions.Regex.IsMatch(konstPINkod.Text, "[^0-9]")) return;
             NastavKonstantu("P0", Convert.ToByte(konstPINkod.Text.PadRight(4, '0').Substring(0, 1)));
             NastavKonstantu("P1", Convert.ToByte(konstPINkod.Text.PadRight(4, '0').Substring(1, 1)));
             NastavKonstantu("P2", Convert.ToByte(konstPINkod.Text.PadRight(4, '0').Substring(2, 1)));
@@ -937,15 +942,15 @@ namespace PT41
 
                     konstMinimalniDobaZapnutiHys.Value = Convert.ToInt16(PrectiKonstantu("HM"));
 
+                    // Set before PM, so its handler first gives the PM spinner the range of the
+                    // stored PI. With the flag set, the PM constant stays as stored.
+                    konstCasovyUsekPI.Value = Convert.ToInt16(PrectiKonstantu("PI"));
+
                     konstMinimalniDobaZapnutiPI.Value = Convert.ToInt16(PrectiKonstantu("PM"));
 
                     hodnota = Convert.ToDecimal(PrectiKonstantu("PP"));
                     hodnota = hodnota / 10;
                     konstPasmoProporcionality.Value = hodnota;
-
-                    // Set after PM, so its handler may re-range the PM spinner. With the flag set,
-                    // the PM constant stays as stored.
-                    konstCasovyUsekPI.Value = Convert.ToInt16(PrectiKonstantu("PI"));
 
 
                     break;

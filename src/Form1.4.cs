@@ -221,6 +221,7 @@ namespace PT41
         private void VykresliProgram(int cislo)
         {
             //odstranit předchozí grafiku
+            while (tpProgramy.Controls.Count > 0) tpProgramy.Controls[0].Dispose();
             tpProgramy.Controls.Clear();
 
             //vložit label
@@ -710,7 +711,8 @@ namespace PT41
             float cas = 0;
             float konecCasu = -1;
             // 101 means no later interval was found. Both dividers are then appended, and pozice
-            // is moved to 203 so the new interval is appended too.
+            // is moved to 203 so the new intervals are appended too. Otherwise pozice is the index
+            // of the divider that ends the interval holding poz.
             int pozice = 101;
             while (pozice == 101 && index < prgTeplota1[den].Panely.Count)
             {
@@ -718,7 +720,7 @@ namespace PT41
                 if (cas >= poz)
                 {
                     konecCasu = cas;
-                    pozice = index * 2;
+                    pozice = index - 1;
                 }
                 index++;
             }
@@ -738,13 +740,19 @@ namespace PT41
             if (konecCasu - poz > 0.5)
             {
                 int indexPrvku = 1;
+                // The interval holding poz is cut at poz, and its temperature comes back after the
+                // added interval, so the day keeps one interval more than it has dividers.
+                int usek = Math.Min(pozice, prgDelitko1[den].Panely.Count);
+                float teplota = Convert.ToSingle(Convert.ToString(prgTeplota1[den].Panely[usek].Tag).Substring(10, 10));
                 //vložit mezi dvě dělítka
                 VytvorDelitko(den, pozice++, poz, indexPrvku++);
                 VytvorDelitko(den, pozice++, konecCasu, indexPrvku++);
 
                 //když se vložilo mezi první dvě dělítka, chceme aby poslední dělítko bylo až na konci
                 if (pozice > 101) pozice = 203;
-                VytvorTeplotu(den, (pozice - 1) / 2, poz, konecCasu, 22, indexPrvku++);
+                VytvorTeplotu(den, pozice - 1, poz, konecCasu, 22, indexPrvku++);
+                VytvorTeplotu(den, pozice, konecCasu, konecCasu + 0.5f, teplota, indexPrvku++);
+                PremalujInterval(den, usek);
             }
         }
 

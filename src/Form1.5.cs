@@ -212,13 +212,14 @@ namespace PT41
                 // numbers.
                 soubory = Directory.GetFiles(cestaPrihlasovaciData, (cbCidloProGraf.SelectedIndex + 1).ToString().PadLeft(2, '0') + "_*.csv");
                 // The range is widened before Value is set, so assigning today cannot fall outside
-                // an older Min/MaxDate.
+                // an older Min/MaxDate. The end is the next midnight, so the range holds all of
+                // today.
                 dateTimePicker1.MinDate = Convert.ToDateTime("1.1.1900");
                 dateTimePicker1.MaxDate = DateTime.Today.AddDays(1);
                 dateTimePicker2.MinDate = Convert.ToDateTime("1.1.1900");
                 dateTimePicker2.MaxDate = DateTime.Today.AddDays(1);
                 dateTimePicker1.Value = DateTime.Today;
-                dateTimePicker2.Value = DateTime.Today;
+                dateTimePicker2.Value = DateTime.Today.AddDays(1);
                 string nazevSoub;
                 string datum;
                 string hodnota;

@@ -103,6 +103,12 @@ namespace PT41.Tests
             var jiny = Overeni("Sklep");
             Pomoc.Call(okno, "tabulkaCidel_CellValidating", tabulka, jiny);
             Assert.False(jiny.Cancel);
+
+            // the first typed letter (the cell turns dirty) leaves the name in editing
+            tabulka.CurrentCell = tabulka.Rows[3].Cells[1];
+            tabulka.BeginEdit(true);
+            Pomoc.Call(okno, "tabulkaCidel_CurrentCellDirtyStateChanged", tabulka, EventArgs.Empty);
+            Assert.True(tabulka.IsCurrentCellInEditMode);
         }
 
         [Fact]

@@ -33,6 +33,8 @@ namespace PT41.Tests
                     new[] { "Čas;Požadovaná;Skutečná;Zapnuto", "08:00:00;21,0;20,5;True", "20:00:00;18,0;19,0;False" });
                 cidla.SelectedIndex = 1;                           // zone 2
                 Assert.True(tlacitko.Enabled);
+                Pomoc.Call(okno, "naplnDataProGraf");              // the pickers as set: all of today
+                Assert.Equal(1, Pomoc.Get<dsGraf1>(okno, "dsGraf1").Tables[0].Rows.Count);
                 Assert.True(Pomoc.Get<DateTimePicker>(okno, "dateTimePicker1").Enabled);
                 Pomoc.Get<DateTimePicker>(okno, "dateTimePicker1").Value = DateTime.Today.AddDays(-1);
                 Pomoc.Get<DateTimePicker>(okno, "dateTimePicker2").Value = DateTime.Today.AddDays(1);

@@ -115,6 +115,14 @@ namespace PT41.Tests
             Prijmi(9, "H", 3, 120, "   ");        // H3 travels as 'H' and byte 3
             Assert.False(h3.zmena);
             Assert.Equal((byte)'n', h3.hodnota);   // a write reply leaves the value as sent
+
+            // the page shows the unit's PI and PM, whatever range the PI shown before left
+            Pomoc.Get<System.Windows.Forms.NumericUpDown>(okno, "konstCasovyUsekPI").Value = 6;   // PM fixed at 1
+            Prijmi(137, "PI", 18, "   ");
+            Prijmi(137, "PM", 4, "   ");
+            Pomoc.Get<System.Windows.Forms.TabControl>(okno, "tcNastaveni").SelectTab("NodeK3");
+            Pomoc.Call(okno, "KonstantyNaForm");
+            Assert.Equal(4, Pomoc.Get<System.Windows.Forms.NumericUpDown>(okno, "konstMinimalniDobaZapnutiPI").Value);
         }
 
         [Fact]

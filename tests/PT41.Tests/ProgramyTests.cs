@@ -67,6 +67,15 @@ namespace PT41.Tests
             Menu("cmDelitko", "smazatZměnuTeplotyToolStripMenuItem", Den("prgDelitko1", 2).Panely[1]);
             Assert.Single(Den("prgDelitko1", 2).Panely);
 
+            // a 22 °C interval from 3:00 to half an hour before Wednesday's 6:00, opened at 3:00
+            var cm = Pomoc.Get<ContextMenuStrip>(okno, "cmTeplota");
+            cm.Show(Den("prgTeplota1", 2).Panely[0], new Point(2, 2));
+            Pomoc.Set(cm, "source_control", Den("prgTeplota1", 2).Panely[0]);
+            cm.Left = okno.Left + Pomoc.Get<SplitContainer>(okno, "splitContainer1").Panel2.Left + Pomoc.Get<TabControl>(okno, "tcNastaveni").Left
+                + Pomoc.Get<TabPage>(okno, "tpProgramy").Left + prgLeft + 10 + sirka * 3 / 24;
+            Pomoc.Call(okno, "toolStripMenuItem7_Click", Pomoc.Get<ToolStripMenuItem>(okno, "přidatZměnuTeplotyToolStripMenuItem"), EventArgs.Empty);
+            cm.Close();
+
             // rename the program on its page: tree, zone table and zone follow
             Pomoc.Get<TabPage>(okno, "tpProgramy").Controls.OfType<TextBox>().Single().Text = "Obývák";
             Assert.Equal(" 3 Obývák", Pomoc.Get<TreeView>(okno, "stromNastaveni").Nodes.Find("program3", true)[0].Text);
@@ -78,6 +87,8 @@ namespace PT41.Tests
             Assert.Equal(new TimeSpan(20, 0, 0), u[0, 1].Cas_od.TimeOfDay);
             Assert.Equal(new TimeSpan(14, 0, 0), u[1, 1].Cas_od.TimeOfDay);
             Assert.Equal(new TimeSpan(22, 0, 0), u[1, 2].Cas_od.TimeOfDay);
+            Assert.Equal(new[] { 3, 5.5, 6 }, Enumerable.Range(0, 3).Select(i => u[2, i].Cas_od.TimeOfDay.TotalHours));
+            Assert.Equal(new[] { 22f, 18f, 21f }, Enumerable.Range(0, 3).Select(i => u[2, i].Teplota));
             Assert.Equal(new TimeSpan(6, 0, 0), u[2, 5].Cas_od.TimeOfDay);   // one change left: repeated
             Assert.Equal(21f, u[2, 5].Teplota);
 

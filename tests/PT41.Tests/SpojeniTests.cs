@@ -110,8 +110,15 @@ namespace PT41.Tests
         {
             Spust();
             Pomoc.Get<NumericUpDown>(okno, "konstKorekceTeploty").Value = -1.5m;
+            var pi = Pomoc.Get<NumericUpDown>(okno, "konstCasovyUsekPI");
+            pi.Value = 18;
+            Pomoc.Get<NumericUpDown>(okno, "konstMinimalniDobaZapnutiPI").Value = 5;
+            pi.Value = 15;                             // PM 5 is out of 2..4: moved to 2
+            Pomoc.Get<MaskedTextBox>(okno, "konstTelefonniCislo").Text = "60a";   // a letter is not taken
             Kolo();
             Assert.Equal(85, jednotka.Konstanty["KT"]);
+            Assert.Equal(15, jednotka.Konstanty["PI"]);
+            Assert.Equal(2, jednotka.Konstanty["PM"]);
 
             GlobNast.Aktualni_program = 7;
             Pomoc.Get<TabControl>(okno, "tcNastaveni").SelectTab("tpProgramy");
