@@ -122,9 +122,9 @@ namespace PT41
                 d++;
             }
             // Raises send flags 0..2, so poslatByte must have at least three entries.
-            for (int O = 0; O < 3; O++)
+            for (int i = 0; i < 3; i++)
             {
-                poslatByte[O] = true;
+                poslatByte[i] = true;
             }
         }
 
@@ -784,10 +784,10 @@ namespace PT41
             else // otevření portu pro WiFi
             {
                 ZobrazPoslano(GlobNast.LocRM.GetString("msg57"), false, false);
-                Cursor umexeni_mysi = this.Cursor;
+                Cursor puvodni_kurzor = this.Cursor;
                 this.Cursor = Cursors.WaitCursor;
                 OtevriPort();
-                this.Cursor = umexeni_mysi;
+                this.Cursor = puvodni_kurzor;
 
                 timer11.Enabled = true; // spusť timer11 na přijímání surových dat z WiFi
                 // client_sock must exist after OtevriPort. Both lines run before any timer11 tick,

@@ -538,24 +538,24 @@ namespace PT41
                         cisloPanelu = y;
                     }
 
-            int pravyKrajee = prgLeft + prgSirkaDne;
-            int levyKrajee = prgLeft;
+            int pravyKraj = prgLeft + prgSirkaDne;
+            int levyKraj = prgLeft;
             if (cisloPanelu >= 0)
             {
                 // The divider may not cross the left edge of the interval before it, which starts
                 // at the previous divider.
                 if (cisloPanelu > 0) //nastavit dolní hranici pohybu delítka
-                    levyKrajee = prgTeplota1[den].Panely[cisloPanelu].Left;
+                    levyKraj = prgTeplota1[den].Panely[cisloPanelu].Left;
 
                 // The right limit is the start of the interval after the next divider, less one
                 // divider width, so dividers keep their order.
                 if (cisloPanelu < prgDelitko1[den].Panely.Count - 1)  //nastavit horní hranici pohybu delítka
-                    pravyKrajee = prgTeplota1[den].Panely[cisloPanelu + 2].Left - prgSirkaDelitka;
+                    pravyKraj = prgTeplota1[den].Panely[cisloPanelu + 2].Left - prgSirkaDelitka;
 
                 // The 2-pixel slack on the right bound lets a divider reach the snapped position
                 // at the right limit.
                 if (posun)
-                    if (e.X + panel.Left + prgSirkaDelitka <= 2 + pravyKrajee && e.X + panel.Left > levyKrajee)
+                    if (e.X + panel.Left + prgSirkaDelitka <= 2 + pravyKraj && e.X + panel.Left > levyKraj)
                     {
                         // t is the pointer position in sixths of an hour, so dividers snap to
                         // 10-minute steps. With prgSirkaDne 720 and the pointer 300 px right of

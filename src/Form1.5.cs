@@ -161,13 +161,13 @@ namespace PT41
         {
             // There is one CSV per sensor per day, named NN_yyyyMMdd.csv (sensor 3 gives "03_"
             // plus the date). The chart code finds files by that prefix.
-            string cestaPrihlasovaciData = GlobNast.CestaNastaveni + "data";
-            if (!Directory.Exists(cestaPrihlasovaciData))
-                Directory.CreateDirectory(cestaPrihlasovaciData);
+            string cestaData = GlobNast.CestaNastaveni + "data";
+            if (!Directory.Exists(cestaData))
+                Directory.CreateDirectory(cestaData);
             for (int kolikate = 1; kolikate <= pocet_cidel; kolikate++)
             {
                 string cestaSoubor;
-                cestaSoubor = cestaPrihlasovaciData + "/" + cidla[kolikate].Cislo.ToString().PadLeft(2, '0') + "_" + DateTime.Today.ToString("yyyyMMdd") + ".csv";
+                cestaSoubor = cestaData + "/" + cidla[kolikate].Cislo.ToString().PadLeft(2, '0') + "_" + DateTime.Today.ToString("yyyyMMdd") + ".csv";
                 // Values are formatted with the current thread culture. The language switch
                 // changes only CurrentUICulture, so the separator the reader expects stays the
                 // same.
@@ -204,13 +204,13 @@ namespace PT41
         private void zjistiDatumOdDo()
         {
             bool ulozeneDatum = false;
-            string cestaPrihlasovaciData = GlobNast.CestaNastaveni + "data";
-            if (Directory.Exists(cestaPrihlasovaciData))
+            string cestaData = GlobNast.CestaNastaveni + "data";
+            if (Directory.Exists(cestaData))
             {
                 string[] soubory;
                 // The file prefix is the combo index + 1, so the combo order must match sensor
                 // numbers.
-                soubory = Directory.GetFiles(cestaPrihlasovaciData, (cbCidloProGraf.SelectedIndex + 1).ToString().PadLeft(2, '0') + "_*.csv");
+                soubory = Directory.GetFiles(cestaData, (cbCidloProGraf.SelectedIndex + 1).ToString().PadLeft(2, '0') + "_*.csv");
                 // The range is widened before Value is set, so assigning today cannot fall outside
                 // an older Min/MaxDate. The end is the next midnight, so the range holds all of
                 // today.
@@ -240,10 +240,10 @@ namespace PT41
         private void naplnDataProGraf()
         {
             dsGraf1.Tables[0].Clear();
-            string cestaPrihlasovaciData = GlobNast.CestaNastaveni + "data";
+            string cestaData = GlobNast.CestaNastaveni + "data";
             DateTime casZaznamu = DateTime.Now;
             string[] soubory;
-            soubory = Directory.GetFiles(cestaPrihlasovaciData, (cbCidloProGraf.SelectedIndex + 1).ToString().PadLeft(2, '0') + "_*.csv");
+            soubory = Directory.GetFiles(cestaData, (cbCidloProGraf.SelectedIndex + 1).ToString().PadLeft(2, '0') + "_*.csv");
             string nazevSoub;
             string datum;
             string hodnota;
