@@ -257,7 +257,7 @@ namespace PT41
 
                                             for (int d = 0; d < 7; d++)
                                             {
-                                                for (int u = 0; u < 6; u++)
+                                                for (int u = 0; u < GlobNast.Pocet_useku; u++)
                                                 {
                                                     // Each segment start is packed as hour × 8 + minute
                                                     // / 10: 06:30 becomes 48 + 3 = 51, and 23:50 becomes

@@ -336,11 +336,11 @@ namespace PT41
                     {
                         for (int d = 0; d < 7; d++)
                         {
-                            for (int u = 0; u < 6; u++)
+                            for (int u = 0; u < GlobNast.Pocet_useku; u++)
                             {
-                                byte cas = odpoved[4 + (d * 6 + u) * 2];
+                                byte cas = odpoved[4 + (d * GlobNast.Pocet_useku + u) * 2];
                                 programy.prg[cislo].Useky[d, u].Cas_od = DateTime.Today.AddHours(cas / 8).AddMinutes(cas % 8 * 10);
-                                programy.prg[cislo].Useky[d, u].Teplota = odpoved[5 + (d * 6 + u) * 2] / 2f;
+                                programy.prg[cislo].Useky[d, u].Teplota = odpoved[5 + (d * GlobNast.Pocet_useku + u) * 2] / 2f;
                             }
                             programy.prg[cislo].ZrusSiZmenuDne(d);
                         }

@@ -91,10 +91,10 @@ namespace PT41
                         // range.
                         if (prg[cislo].Useky == null)
                         {
-                            Usek[,] pole = new Usek[7, 6];
+                            Usek[,] pole = new Usek[7, GlobNast.Pocet_useku];
                             for (int u = 0; u < 7; u++)
                             {
-                                for (int u2 = 0; u2 < 6; u2++)
+                                for (int u2 = 0; u2 < GlobNast.Pocet_useku; u2++)
                                 {
                                     Usek us = new Usek();
                                     pole[u, u2] = us;
@@ -137,7 +137,7 @@ namespace PT41
                     pole = prg[prog_number].Useky;
                     for (int day = 0; day < 7; day++)
                     {
-                        for (int section = 0; section < 6; section++)
+                        for (int section = 0; section < GlobNast.Pocet_useku; section++)
                         {
                             if (pole != null)
                             {

@@ -11,9 +11,9 @@ namespace PT41
         public Prog(){
             this.Nazev = "";
             this.Typ = 'N';
-            this.Useky = new Usek[7, 6];
+            this.Useky = new Usek[7, GlobNast.Pocet_useku];
             for(int i = 0; i < 7; i++)
-                for (int j = 0; j < 6; j++)
+                for (int j = 0; j < GlobNast.Pocet_useku; j++)
                 {
                     Usek us = new Usek();
                     Useky[i, j] = us;
@@ -61,7 +61,7 @@ namespace PT41
         {
             if (Useky != null)
             {
-                for (int i = 0; i < 6; i++)
+                for (int i = 0; i < GlobNast.Pocet_useku; i++)
                     Useky[den, i].Zmena = false;
             }
         }
@@ -70,7 +70,7 @@ namespace PT41
             bool vr = false;
             if (Useky != null)
             {
-                for (int i = 0; i < 6; i++)
+                for (int i = 0; i < GlobNast.Pocet_useku; i++)
                     if (Useky[den, i].Zmena == true)
                         vr = true;
             }
