@@ -209,7 +209,7 @@ namespace PT41
 
         public bool JeZmenaCidla()
         {
-            if (zmena) return true; else return false;
+            return zmena;
         }
 
         public bool Aktivni

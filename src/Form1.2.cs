@@ -264,7 +264,7 @@ namespace PT41
                                                     // 189. Minutes are cut to tens, so 06:37 goes out
                                                     // the same as 06:30.
                                                     bufBytes[pocet_bytu_na_port++] = Convert.ToByte(programy.prg[radek].Useky[d, u].Cas_od.Hour * 8 + programy.prg[radek].Useky[d, u].Cas_od.Minute / 10);
-                                                    bufBytes[pocet_bytu_na_port++] = Convert.ToByte((programy.prg[radek].Useky[d, u].Teplota * 2));
+                                                    bufBytes[pocet_bytu_na_port++] = Convert.ToByte(programy.prg[radek].Useky[d, u].Teplota * 2);
                                                 }
                                             }
                                         }
@@ -464,8 +464,7 @@ namespace PT41
         }
         private Boolean ftinit()
         {
-            Boolean re = najdiFTDI("QUAMEMEX_USB_RS232");
-            return re;
+            return najdiFTDI("QUAMEMEX_USB_RS232");
         }
         /**
         * Searches for a FTDI device with the given description.
@@ -473,11 +472,10 @@ namespace PT41
         */
         private bool najdiFTDI(string nazev)
         {
-            FTDI.FT_STATUS ftStatus = new FTDI.FT_STATUS();
             bool nasel = false;
             // The device is opened only to read its COM port name, and is closed again before
             // returning in every case.
-            ftStatus = myFtdiDevice.OpenByDescription(nazev);
+            FTDI.FT_STATUS ftStatus = myFtdiDevice.OpenByDescription(nazev);
             if (ftStatus == FTDI.FT_STATUS.FT_OK)
             {
                 nasel = true;
@@ -504,7 +502,7 @@ namespace PT41
             double verze=0;
             try
             {
-                verze = System.Convert.ToDouble(cislo);
+                verze = Convert.ToDouble(cislo);
             }
             catch (Exception)
             {
@@ -819,8 +817,8 @@ namespace PT41
             // ends the loop after the first match, so only one message is shown.
             for (int i = 1; i <= GlobNast.Max_pocet_cidel; i++)
             {
-                if (e.ColumnIndex == 1 && i != e.RowIndex + 1 && cidla[i].Nazev.TrimEnd(new char[] { }) != "" &&
-                   Convert.ToString(e.FormattedValue) == cidla[i].Nazev.TrimEnd(new char[] { }))
+                if (e.ColumnIndex == 1 && i != e.RowIndex + 1 && cidla[i].Nazev.TrimEnd() != "" &&
+                   Convert.ToString(e.FormattedValue) == cidla[i].Nazev.TrimEnd())
                 {
                     MessageBox.Show("Název již existuje!");
                     e.Cancel = true;
@@ -900,7 +898,7 @@ namespace PT41
             if (akt_cidlo >= 0)
             {
                 // Steps are 0.5 °C, or 1 for zones of type 'U'.
-                Single krok = (Single)0.5;
+                Single krok = 0.5f;
                 if (cidla[akt_cidlo].Typ == 'U') krok = 1;
                 ZmenCidlo(akt_cidlo, "P" + krok);
             }
@@ -919,7 +917,7 @@ namespace PT41
             timer8.Enabled = true;
             if (akt_cidlo >= 0)
             {
-                Single krok = (Single)0.5;
+                Single krok = 0.5f;
                 if (cidla[akt_cidlo].Typ == 'U') krok = 1;
                 ZmenCidlo(akt_cidlo, "P-" + krok);
             }
@@ -937,7 +935,7 @@ namespace PT41
             {
                 if (akt_cidlo >= 0)
                 {
-                    Single krok = (Single)0.5;
+                    Single krok = 0.5f;
                     if (cidla[akt_cidlo].Typ == 'U') krok = 1;
                     ZmenCidlo(akt_cidlo, "P" + krok);
                 }
@@ -946,7 +944,7 @@ namespace PT41
             {
                 if (akt_cidlo >= 0)
                 {
-                    Single krok = (Single)0.5;
+                    Single krok = 0.5f;
                     if (cidla[akt_cidlo].Typ == 'U') krok = 1;
                     ZmenCidlo(akt_cidlo, "P-" + krok);
                 }

@@ -598,8 +598,6 @@ namespace PT41
 
         private void zahlasitRestart()
         {
-            Boolean sitova_komunikace = GlobNast.WifiKomunikace;
-            Boolean sitova_komunikace2 = GlobNast.KomunikujePresWifi;
             // The message is skipped during startup. vyzadatRestart is cleared in every case, so a
             // request raised while startuji is set is dropped without syncing the two flags.
             if (!startuji && vyzadatRestart && (GlobNast.KomunikujePresWifi != GlobNast.WifiKomunikace))

@@ -122,8 +122,6 @@ namespace PT41
             btUlozitProgram.Enabled = !cidla[GlobNast.Aktualni_program].Kontakt;
             tpProgramy.Controls.Add(btUlozitProgram);
 
-            int prgLeftTemp = prgLeft;
-            int prgSirkaDneTemp = prgSirkaDne;
             int prgTopTemp = prgTop - 5;
             // Vertical hour lines run from just above the first day row down past all seven rows.
             int prgVyskaDneTemp = prgVyskaDne * 8 + 14;
@@ -136,7 +134,7 @@ namespace PT41
 
             int pocetHodin = 24;
             for (int i = 1; i < pocetHodin; i++)
-                G.DrawLine(P, Convert.ToInt16(prgLeftTemp + ((prgSirkaDneTemp) / Convert.ToSingle(pocetHodin)) * i), prgTopTemp, Convert.ToInt16(prgLeftTemp + ((prgSirkaDneTemp) / Convert.ToSingle(pocetHodin)) * i), prgTopTemp + prgVyskaDneTemp);
+                G.DrawLine(P, Convert.ToInt16(prgLeft + (prgSirkaDne / Convert.ToSingle(pocetHodin)) * i), prgTopTemp, Convert.ToInt16(prgLeft + (prgSirkaDne / Convert.ToSingle(pocetHodin)) * i), prgTopTemp + prgVyskaDneTemp);
 
             P.Dispose();
 
@@ -147,7 +145,7 @@ namespace PT41
             sf.Alignment = StringAlignment.Center;
             sf.LineAlignment = StringAlignment.Center;
             for (int i = 2; i < 24; i = i + 2)
-                G.DrawString(Convert.ToString(i), F, myBrush, new Rectangle(prgLeftTemp + i * prgSirkaDneTemp / 24 - 20, prgTopTemp - 22, 40, 22), sf);
+                G.DrawString(Convert.ToString(i), F, myBrush, new Rectangle(prgLeft + i * prgSirkaDne / 24 - 20, prgTopTemp - 22, 40, 22), sf);
 
             sf.Dispose();
 
@@ -290,7 +288,7 @@ namespace PT41
                 {
                     usek = programy.prg[cislo].Useky[i, j];
                     // A start time becomes decimal hours, e.g. 7:30 gives 7.5.
-                    cas_hodiny = Convert.ToSingle(Convert.ToSingle(Convert.ToSingle(usek.Cas_od.TimeOfDay.TotalMinutes) / (60d))); //převod času na desetinné číslo
+                    cas_hodiny = Convert.ToSingle(usek.Cas_od.TimeOfDay.TotalMinutes / 60d); //převod času na desetinné číslo
 
                     // A segment that repeats the previous start time marks the end of the used
                     // segments. UlozitEditovanyProgram writes unused slots exactly this way. j > 0
@@ -389,8 +387,8 @@ namespace PT41
             for (int i = 1; i <= GlobNast.Max_pocet_cidel; i++)
             {
                 if (i != GlobNast.Aktualni_program
-                    && cidla[i].Nazev.TrimEnd(new char[] { }) != ""
-                    && Convert.ToString(textBox.Text) == cidla[i].Nazev.TrimEnd(new char[] { }))
+                    && cidla[i].Nazev.TrimEnd() != ""
+                    && textBox.Text == cidla[i].Nazev.TrimEnd())
                 {
                     MessageBox.Show("Název již existuje!");
                     e.Cancel = true;
@@ -525,8 +523,7 @@ namespace PT41
 
         private void delitko_MouseMove(object sender, System.Windows.Forms.MouseEventArgs e)
         {
-            Panel panel = new Panel();
-            panel = (Panel)sender;
+            Panel panel = (Panel)sender;
             //vyhledat pozici
             int den = -1;
             int cisloPanelu = -1;
@@ -728,11 +725,11 @@ namespace PT41
             if (konecCasu == -1) konecCasu = 24;
             // The added interval ends half an hour before the next interval's start, or before 24
             // when there is none.
-            konecCasu -= Convert.ToSingle(0.5);
+            konecCasu -= 0.5f;
 
             if (prgTeplota1[den].Panely.Count >= GlobNast.Pocet_useku / 2)
             {
-                MessageBox.Show(GlobNast.LocRM.GetString("msg14a") + " " + Convert.ToString((GlobNast.Pocet_useku / 2)) + GlobNast.LocRM.GetString("msg14c"), GlobNast.LocRM.GetString("msg09"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(GlobNast.LocRM.GetString("msg14a") + " " + Convert.ToString(GlobNast.Pocet_useku / 2) + GlobNast.LocRM.GetString("msg14c"), GlobNast.LocRM.GetString("msg09"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
 
@@ -764,7 +761,7 @@ namespace PT41
 
             int den = Convert.ToInt16(Convert.ToString(panel.Tag).Substring(0, 10));
             // A day must keep at least one divider.
-            if (prgDelitko1[(Convert.ToInt16(Convert.ToString(panel.Tag).Substring(0, 10)))].Panely.Count == 1)
+            if (prgDelitko1[den].Panely.Count == 1)
                 MessageBox.Show(GlobNast.LocRM.GetString("msg15"), GlobNast.LocRM.GetString("msg09a"), MessageBoxButtons.OK, MessageBoxIcon.Error);
             else
             {

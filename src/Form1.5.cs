@@ -220,16 +220,8 @@ namespace PT41
                 dateTimePicker2.MaxDate = DateTime.Today.AddDays(1);
                 dateTimePicker1.Value = DateTime.Today;
                 dateTimePicker2.Value = DateTime.Today.AddDays(1);
-                string nazevSoub;
-                string datum;
-                string hodnota;
                 foreach (string soub in soubory)
-                {
-                    nazevSoub = soub;
-                    hodnota = nazevSoub.Substring(8, 8);
-                    datum = hodnota.Substring(6, 2) + '.' + hodnota.Substring(4, 2) + '.' + hodnota.Substring(0, 4);
                     ulozeneDatum = true;
-                }
             }
             // The pickers and the chart button are enabled only if at least one file exists for
             // the sensor.
@@ -245,7 +237,6 @@ namespace PT41
             string[] soubory;
             soubory = Directory.GetFiles(cestaData, (cbCidloProGraf.SelectedIndex + 1).ToString().PadLeft(2, '0') + "_*.csv");
             string nazevSoub;
-            string datum;
             string hodnota;
             DateTime skutDatum;
             StreamReader streamToReadFrom;
@@ -258,11 +249,10 @@ namespace PT41
                 // Offset 8 skips "data/" (5 characters) and "NN_" (3), leaving the yyyyMMdd part
                 // of the name.
                 hodnota = nazevSoub.Substring(8 + GlobNast.CestaNastaveni.Length, 8);
-                datum = hodnota.Substring(6, 2) + '.' + hodnota.Substring(4, 2) + '.' + hodnota.Substring(0, 4);
                 skutDatum = new DateTime(Convert.ToInt16(hodnota.Substring(0, 4)), Convert.ToInt16(hodnota.Substring(4, 2)), Convert.ToInt16(hodnota.Substring(6, 2)));
                 // One day is subtracted because the file date is midnight while the picker value
                 // can carry a time. Without it, the start day's own file would be skipped.
-                if ((Convert.ToDateTime(skutDatum) >= dateTimePicker1.Value.AddDays(-1)) && (Convert.ToDateTime(skutDatum) <= dateTimePicker2.Value))
+                if ((skutDatum >= dateTimePicker1.Value.AddDays(-1)) && (skutDatum <= dateTimePicker2.Value))
                 {
                     prvni = 0;
                     if (File.Exists(nazevSoub))

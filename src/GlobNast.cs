@@ -109,14 +109,14 @@ namespace PT41
                                 // must be non-null here, unlike in UlozNastaveni.
                                 for (int i = 0; (i < Pocet_konstant && index < 0); i++)
                                 {
-                                    if (line.Length == 4 && ((Konstanta)konstanty[i]).oznaceni == pismena.Substring(0, 2) ||
-                                        line.Length == 5 && ((Konstanta)konstanty[i]).oznaceni == pismena.Substring(0, 3))
+                                    if (line.Length == 4 && konstanty[i].oznaceni == pismena.Substring(0, 2) ||
+                                        line.Length == 5 && konstanty[i].oznaceni == pismena.Substring(0, 3))
                                         index = i;
                                 }
                                 // Lines whose length or label match no constant are skipped
                                 // silently. Invalid hex digits make byte.Parse throw.
                                 if (index >= 0)
-                                    ((Konstanta)konstanty[index]).hodnota = byte.Parse(line.Substring(line.Length - 2, 2), NumberStyles.HexNumber);
+                                    konstanty[index].hodnota = byte.Parse(line.Substring(line.Length - 2, 2), NumberStyles.HexNumber);
                                 break;
                         }
                     }

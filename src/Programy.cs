@@ -22,8 +22,7 @@ namespace PT41
             this.prg = new Prog[GlobNast.Pocet_programu + 1];
             for (int i = 1; i <= GlobNast.Pocet_programu; i++)
             {
-                Prog p = new Prog();
-                prg[i] = p;
+                prg[i] = new Prog();
             }
         }
 
@@ -96,8 +95,7 @@ namespace PT41
                             {
                                 for (int u2 = 0; u2 < GlobNast.Pocet_useku; u2++)
                                 {
-                                    Usek us = new Usek();
-                                    pole[u, u2] = us;
+                                    pole[u, u2] = new Usek();
                                 }
                             }
                             prg[cislo].Useky = pole;
@@ -130,11 +128,9 @@ namespace PT41
                 {
                     radek = "#";
                     radek += Convert.ToString(prog_number).PadRight(3);
-                    radek += Convert.ToString(prg[prog_number].Nazev).Trim().PadRight(20).Substring(0, 20);
+                    radek += prg[prog_number].Nazev.Trim().PadRight(20).Substring(0, 20);
                     radek += prg[prog_number].Typ;
-                    Usek usek = new Usek();
-                    Usek[,] pole = new Usek[7, 6];
-                    pole = prg[prog_number].Useky;
+                    Usek[,] pole = prg[prog_number].Useky;
                     for (int day = 0; day < 7; day++)
                     {
                         for (int section = 0; section < GlobNast.Pocet_useku; section++)

@@ -14,10 +14,7 @@ namespace PT41
             this.Useky = new Usek[7, GlobNast.Pocet_useku];
             for(int i = 0; i < 7; i++)
                 for (int j = 0; j < GlobNast.Pocet_useku; j++)
-                {
-                    Usek us = new Usek();
-                    Useky[i, j] = us;
-                }
+                    Useky[i, j] = new Usek();
         }
 
         #region Properties
